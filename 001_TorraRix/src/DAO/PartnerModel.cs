@@ -1,0 +1,9 @@
+namespace TorraRix.DAO
+{
+    /// <summary>
+    /// Internal with no members.
+    /// </summary>
+    class PartnerModel
+    {
+    }
+}
