@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace DraviVo.Interfaces
+{
+    public interface IEnvironment
+    {
+        Task<Theme> GetOperatingSystemThemeAsync();
+
+        Theme GetOperatingSystemTheme();
+    }
+}

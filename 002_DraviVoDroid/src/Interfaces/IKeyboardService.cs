@@ -1,0 +1,11 @@
+using System;
+
+namespace DraviVo.Interfaces
+{
+    public interface IKeyboardService
+    {
+        event EventHandler KeyboardIsShown;
+
+        event EventHandler KeyboardIsHidden;
+    }
+}

@@ -1,0 +1,8 @@
+namespace DraviVo.Interfaces
+{
+    public enum Theme
+    {
+        Light,
+        Dark
+    }
+}
