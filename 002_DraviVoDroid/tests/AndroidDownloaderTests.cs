@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -63,6 +64,41 @@ namespace DraviVo.Droid.Tests
                 Assert.Equal(path, outcome.FilePath);
                 Assert.Equal("photo bytes", File.ReadAllText(path));
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void EachDownloadReportsItsOwnUrlAndFile()
+        {
+            var personal = Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
+            var prefix = $"http://127.0.0.1:{FreePort()}/";
+            using (var server = new HttpListener())
+            {
+                server.Prefixes.Add(prefix);
+                server.Start();
+                var activity = new MainActivity();
+                Device.Launch(activity);
+                var outcomes = new ConcurrentBag<DownloadEventArgs>();
+                activity.Downloader.OnFileDownloaded += (sender, e) => outcomes.Add(e);
+                var names = new[] { Guid.NewGuid().ToString("N") + ".txt", Guid.NewGuid().ToString("N") + ".txt" };
+
+                // The server answers only once both downloads have started.
+                foreach (var name in names)
+                {
+                    activity.Downloader.DownloadFile(prefix + name);
+                }
+                for (var i = 0; i < names.Length; i++)
+                {
+                    server.GetContext().Response.Close();
+                }
+
+                Assert.True(SpinWait.SpinUntil(() => outcomes.Count == names.Length, TimeSpan.FromSeconds(20)));
+                foreach (var name in names)
+                {
+                    var outcome = Assert.Single(outcomes, e => e.Url == prefix + name);
+                    Assert.Equal(Path.Combine(personal, name), outcome.FilePath);
+                    File.Delete(outcome.FilePath);
+                }
             }
         }
 

@@ -10,46 +10,41 @@ namespace DraviVo.Droid.Misc
     {
         public event EventHandler<DownloadEventArgs> OnFileDownloaded;
 
-        /// <summary>
-        /// Completed reads these fields, so they always hold the values of the most recent
-        /// DownloadFile call.
-        /// </summary>
-        private string Url;
-        private string PathToNewFile;
         public void DownloadFile(string url)
         {
             // Combine with one argument returns the Personal folder path unchanged.
             var directory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
-            Url = url;
+            // Each call keeps its own url and path, so downloads that overlap report their own values.
+            string pathToNewFile = null;
             try
             {
                 WebClient wclient = new WebClient();
-                wclient.DownloadFileCompleted += Completed;
+                wclient.DownloadFileCompleted += (sender, e) => Completed(e, url, pathToNewFile);
                 // The file keeps the last path segment of the url, so "a/b/photo.jpg" becomes
                 // "photo.jpg" inside the Personal folder.
-                PathToNewFile = Path.Combine(directory, Path.GetFileName(url));
-                wclient.DownloadFileAsync(new Uri(url), PathToNewFile);
+                pathToNewFile = Path.Combine(directory, Path.GetFileName(url));
+                wclient.DownloadFileAsync(new Uri(url), pathToNewFile);
             }
             catch (Exception er)
             {
                 // Failures thrown before the download starts are reported through the same event.
-                // PathToNewFile may be null or stale if the throw came before it was set.
+                // pathToNewFile is null if the throw came before it was set.
                 if (OnFileDownloaded != null)
-                    OnFileDownloaded(this, new DownloadEventArgs(false, Url, er.Message, PathToNewFile));
+                    OnFileDownloaded(this, new DownloadEventArgs(false, url, er.Message, pathToNewFile));
             }
         }
 
-        private void Completed(object sender, AsyncCompletedEventArgs e)
+        private void Completed(AsyncCompletedEventArgs e, string url, string pathToNewFile)
         {
             if (e.Error != null)
             {
                 if (OnFileDownloaded != null)
-                    OnFileDownloaded(this, new DownloadEventArgs(false, Url, e.Error.Message, PathToNewFile));
+                    OnFileDownloaded(this, new DownloadEventArgs(false, url, e.Error.Message, pathToNewFile));
             }
             else
             {
                 if (OnFileDownloaded != null)
-                    OnFileDownloaded(this, new DownloadEventArgs(true, Url, null, PathToNewFile));
+                    OnFileDownloaded(this, new DownloadEventArgs(true, url, null, pathToNewFile));
             }
         }
     }
