@@ -17,9 +17,11 @@ namespace TorraRix.Utils
                 return string.Empty;
             }
 
-            MD5 md5 = MD5.Create();
-            var inputBytes = System.Text.Encoding.ASCII.GetBytes(input);
-            return HashEncode(md5.ComputeHash(inputBytes));
+            using (MD5 md5 = MD5.Create())
+            {
+                var inputBytes = System.Text.Encoding.ASCII.GetBytes(input);
+                return HashEncode(md5.ComputeHash(inputBytes));
+            }
         }
 
         /// <summary>
