@@ -141,8 +141,8 @@ namespace TorraRix.DAO
         {
             get
             {
-                var managesFrom = StateAt.AddHours(24);
-                var result = managesFrom - DateTime.Now;
+                var statsAllowedFrom = StateAt.AddHours(24);
+                var result = statsAllowedFrom - DateTime.Now;
 
                 if (result.TotalSeconds <= 0)
                 {
@@ -159,8 +159,7 @@ namespace TorraRix.DAO
         {
             get
             {
-                var managesFrom = DueToDate;
-                var result = managesFrom - DateTime.Now;
+                var result = DueToDate - DateTime.Now;
 
                 if (result.TotalSeconds <= 0)
                 {
