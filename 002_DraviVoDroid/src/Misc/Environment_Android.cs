@@ -19,8 +19,8 @@ namespace DraviVo.Droid.Misc
                 return Theme.Light;
 
             // NightMask strips the other UiMode bits, leaving only the night setting.
-            var v = (Plugin.CurrentActivity.CrossCurrentActivity.Current.AppContext.Resources.Configuration.UiMode & Android.Content.Res.UiMode.NightMask);
-            switch (v)
+            var nightMode = (Plugin.CurrentActivity.CrossCurrentActivity.Current.AppContext.Resources.Configuration.UiMode & Android.Content.Res.UiMode.NightMask);
+            switch (nightMode)
             {
                 case Android.Content.Res.UiMode.NightNo:
                     return Theme.Light;

@@ -13,8 +13,8 @@ namespace DraviVo.Droid.Misc
         {
             try
             {
-                var ui = Android.Net.Uri.Parse(uri);
-                var intent = new Intent(Intent.ActionView, ui);
+                var androidUri = Android.Net.Uri.Parse(uri);
+                var intent = new Intent(Intent.ActionView, androidUri);
                 // Restricting the intent to this package makes StartActivity throw when the app is
                 // missing, which sends control to the fallback.
                 intent.SetPackage("com.instagram.android");
