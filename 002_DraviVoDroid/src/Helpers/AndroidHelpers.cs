@@ -30,7 +30,7 @@ namespace DraviVo.Droid.Helpers
                     menuView.UpdateMenuView(); //tell menu its data has changed
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
         }
