@@ -12,8 +12,7 @@ namespace DraviVo.Droid.Misc
 
         public void DownloadFile(string url)
         {
-            // Combine with one argument returns the Personal folder path unchanged.
-            var directory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            var directory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Each call keeps its own url and path, so downloads that overlap report their own values.
             string pathToNewFile = null;
             try
