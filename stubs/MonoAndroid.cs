@@ -172,6 +172,7 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
+        Froyo = 8
     }
 
     public static class Build

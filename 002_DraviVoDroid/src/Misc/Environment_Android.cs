@@ -14,8 +14,8 @@ namespace DraviVo.Droid.Misc
 
         public Theme GetOperatingSystemTheme()
         {
-            // SDK levels below 8 always report Light without reading the configuration.
-            if ((int)Build.VERSION.SdkInt < 8)
+            // SDK levels below Froyo (8) always report Light without reading the configuration.
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Froyo)
                 return Theme.Light;
 
             // NightMask strips the other UiMode bits, leaving only the night setting.
